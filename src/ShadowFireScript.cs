@@ -12,10 +12,8 @@ public class ShadowFireScript : MonoBehaviour
 	}
 	
 	// Update is called once per frame
-	private static float ChangeGreenTime = 0;
+	private float ChangeGreenTime = 0;
 	void Update () {
-		// The timer is static, so every live instance advances it each frame and more instances
-		// pulse faster.
 		ChangeGreenTime += 5f*Time.deltaTime;
 
 		// Green swings between 0.07 and 0.43.

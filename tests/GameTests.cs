@@ -37,10 +37,12 @@ public class GameTests {
 	public void ShadowFirePulsesThenDiesAfterDeathTime () {
 		Scene();
 		var fire = shadowFire.GetComponent<ShadowFireScript>();
+		var other = shadowFire.AddComponent<ShadowFireScript>();
 		for (int i = 0; i < 20; i++) {
-			Frame(0.1f, fire);
+			Frame(0.1f, other, fire);
 			Assert.InRange(fire.renderer.material.color.g, 0.07f, 0.43f);
 		}
+		Assert.Equal(0.152, fire.renderer.material.color.g, 3);
 		fire.ShadowFireDie();
 		Assert.True(fire.GetComponent<Animator>().state == "shadowfiredie" && !fire.collider2D.enabled);
 		fire.isDie = true;

@@ -17,24 +17,24 @@ public class SuperFun : MonoBehaviour {
 	// 敵人生成位置
 	void Start () {
 		DurationTime = 0; 
-		float k,m;
-		k = 0;
-		m = 0;
+		float x,y;
+		x = 0;
+		y = 0;
 		int a = Random.Range(0,4);
 		if (a == 0) {
-			k = -8;
-			m = Random.Range (-5, 5);
+			x = -8;
+			y = Random.Range (-5, 5);
 		} else if (a == 1) {
-			k = 8;
-			m = Random.Range (-5, 5);
+			x = 8;
+			y = Random.Range (-5, 5);
 		} else if (a == 2) {
-			k = Random.Range (-8, 8);
-			m = 5;
+			x = Random.Range (-8, 8);
+			y = 5;
 		} else if (a == 3) {
-			k = Random.Range (-8, 8);
-			m = -5;
+			x = Random.Range (-8, 8);
+			y = -5;
 		}
-		SpawnPoint = new Vector3 (k, m, 0);
+		SpawnPoint = new Vector3 (x, y, 0);
 		transform.position = SpawnPoint;
 		MV = player.transform.position - SpawnPoint;
 		MV.z = 0;

@@ -20,17 +20,17 @@ public class SuperFun : MonoBehaviour {
 		float x,y;
 		x = 0;
 		y = 0;
-		int a = Random.Range(0,4);
-		if (a == 0) {
+		int edge = Random.Range(0,4);
+		if (edge == 0) {
 			x = -8;
 			y = Random.Range (-5, 5);
-		} else if (a == 1) {
+		} else if (edge == 1) {
 			x = 8;
 			y = Random.Range (-5, 5);
-		} else if (a == 2) {
+		} else if (edge == 2) {
 			x = Random.Range (-8, 8);
 			y = 5;
-		} else if (a == 3) {
+		} else if (edge == 3) {
 			x = Random.Range (-8, 8);
 			y = -5;
 		}
